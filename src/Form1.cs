@@ -23,7 +23,7 @@ namespace autoLogin
                 else controls[i].Text = names[i];
                 controls[i].SetBounds(185, 10 + 30 * i, 95, 25);
             }
-            add.Click += delegate { sql.Add("insert into QQAABBCCKK values('" + alias.Text + "','" + url.Text + "','" + user.Text + "','" + pwd.Text + "')"); Reload(); };
+            add.Click += delegate { sql.Add("insert into QQAABBCCKK values(?,?,?,?)", alias.Text, url.Text, user.Text, pwd.Text); Reload(); };
             delete.Click += delegate { sql.Delete((string)Selected["ID"]); Reload(); };
             login.Click += delegate { new Login().HttpLogining((string)Selected["URL"], (string)Selected["UserName"], (string)Selected["Pwd"]); };
             FormClosed += delegate { sql.Close(); };

@@ -19,9 +19,10 @@ namespace autoLogin
             return conn;
         }
 
-        public void Add(string SQL)
+        public void Add(string SQL, params string[] values)
         {
             OleDbCommand cmd = new OleDbCommand(SQL, conn);
+            foreach (string value in values) cmd.Parameters.AddWithValue("?", value);
             try
             {
                 cmd.ExecuteNonQuery();

@@ -15,7 +15,8 @@ namespace System.Data.OleDb
     {
         private SqliteCommand command;
         public OleDbCommand(string SQL, OleDbConnection connection) { command = new SqliteCommand(SQL, connection.sqlite); }
-        public SqliteParameterCollection Parameters { get { return command.Parameters; } }
+        public OleDbCommand Parameters { get { return this; } }
+        public void AddWithValue(string name, object value) { command.Parameters.AddWithValue(null, value); }
         public IDataReader ExecuteReader() { return command.ExecuteReader(); }
 
         public int ExecuteNonQuery()

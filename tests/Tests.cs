@@ -6,12 +6,11 @@ namespace autoLogin
 {
     class Tests
     {
-        static int passed, failed, dialogs;
+        static int failed, dialogs;
 
         static void Check(bool ok, string job)
         {
-            if (ok) passed++;
-            else { failed++; Console.WriteLine("FAILED: " + job); }
+            if (!ok) { failed++; Console.WriteLine("FAILED: " + job); }
         }
 
         static int Main()
@@ -23,7 +22,7 @@ namespace autoLogin
             Form1 form = new Form1();
             form.Show();
             form.user.Text = "ann";
-            form.pwd.Text = "pw";
+            form.pwd.Text = "p'w";
             foreach (string alias in new[] { "a", "b", "a" })
             {
                 form.alias.Text = alias;
@@ -36,12 +35,12 @@ namespace autoLogin
             File.WriteAllText("b", "<form action='post'><input name=\"u\"><INPUT type=password name=p><input type=submit></form>");
             form.list.SelectedIndex = 1;
             form.login.PerformClick();
-            Check(File.ReadAllText("post") == "u=ann&p=pw", "log in");
+            Check(File.ReadAllText("post") == "u=ann&p=p'w", "log in");
             form.delete.PerformClick();
             form.Close();
             form = new Form1();
             Check(form.list.Items.Count == 1 && form.list.Text == "a", "delete, restart");
-            Console.WriteLine(passed + " passed, " + failed + " failed");
+            Console.WriteLine(failed + " failed");
             return failed;
         }
     }
