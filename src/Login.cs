@@ -27,7 +27,7 @@ namespace autoLogin
                         (HTMLDocumentClass)HttpPro.Document;
 
                     IHTMLElementCollection input_collection;//Inputs  
-                    input_collection = (IHTMLElementCollection)myDocumentclass.getElementsByTagName("INPUT");
+                    input_collection = myDocumentclass.getElementsByTagName("INPUT");
 
                     foreach (IHTMLInputElement inputTag in input_collection)
                     {//填写用户名
