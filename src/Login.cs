@@ -13,18 +13,18 @@ namespace autoLogin
         {
             int i = 0;
             bool flag = false;
-            InternetExplorer HttpPro = new InternetExplorerClass();
+            InternetExplorer browser = new InternetExplorerClass();
             object Nil = null;
-            HttpPro.Navigate(URL,ref Nil,ref Nil,ref Nil,ref Nil);
-            HttpPro.Visible = true;
+            browser.Navigate(URL,ref Nil,ref Nil,ref Nil,ref Nil);
+            browser.Visible = true;
             bool blnHMain = true;
             while (blnHMain)
 
-                if (HttpPro.ReadyState == tagREADYSTATE.READYSTATE_COMPLETE)
+                if (browser.ReadyState == tagREADYSTATE.READYSTATE_COMPLETE)
                 {
                     blnHMain = false;
                     HTMLDocumentClass myDocumentclass = 
-                        (HTMLDocumentClass)HttpPro.Document;
+                        (HTMLDocumentClass)browser.Document;
 
                     IHTMLElementCollection input_collection;//Inputs  
                     input_collection = myDocumentclass.getElementsByTagName("INPUT");
