@@ -17,12 +17,12 @@ namespace autoLogin
             object Nil = null;
             browser.Navigate(URL,ref Nil,ref Nil,ref Nil,ref Nil);
             browser.Visible = true;
-            bool blnHMain = true;
-            while (blnHMain)
+            bool waiting = true;
+            while (waiting)
 
                 if (browser.ReadyState == tagREADYSTATE.READYSTATE_COMPLETE)
                 {
-                    blnHMain = false;
+                    waiting = false;
                     HTMLDocumentClass myDocumentclass = 
                         (HTMLDocumentClass)browser.Document;
 
@@ -61,7 +61,7 @@ namespace autoLogin
                     if (i == 300000)
                     {
                         MessageBox.Show("你要打开的网页太慢,请稍后再试~~~");
-                        blnHMain = false;
+                        waiting = false;
                     }
                 }
         }
