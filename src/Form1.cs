@@ -17,7 +17,7 @@ namespace autoLogin
             string[] names = { "别名", "网址", "用户名", "密码", "添加", "删除", "登录" };
             Control[] controls = { alias, url, user, pwd, add, delete, login, list };
             Controls.AddRange(controls);
-            for (int i = 0; i < 7; i++)
+            for (int i = 0; i < names.Length; i++)
             {
                 if (i < 4) Controls.Add(new Label { Text = names[i], Left = 135, Top = 13 + 30 * i });
                 else controls[i].Text = names[i];
